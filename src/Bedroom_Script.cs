@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class Bedroom_Script : MonoBehaviour
+{
+	public GameObject teddyBear;
+
+	public GameObject cupBoard;
+
+	public GameObject chest;
+
+	public GameObject closedChest;
+
+	static bool teddyBearAttacked = false;
+	static bool cupboardOpened;
+	static bool chestOpened;
+
+	public void AttackTeddyBear()
+	{
+		if(!teddyBearAttacked) 
+		{
+			teddyBearAttacked = true;
+
+			if(teddyBear != null)
+			{
+				teddyBear.SetActive( true ); 		
+			}
+		}
+	}
+
+	public void OpenChest()
+	{
+		if(!chestOpened)
+		{
+			chestOpened = true;
+			if(chest != null && closedChest != null)
+			{
+				chest.SetActive( true );
+				closedChest.SetActive( false );
+			}
+		}
+	}
+
+	public void OpenCupboard()
+	{
+		if(!cupboardOpened)
+		{
+			cupboardOpened = true;
+			
+			if(cupBoard != null)
+			{
+				cupBoard.SetActive( true ); 		
+			}
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Script_Button_Play : MonoBehaviour 
+{
+	void Update()
+	{
+		if(Input.GetButtonUp("Submit"))
+			open_game();
+	}
+
+	public void open_game()
+	{
+		Application.LoadLevel ("Screen_Intro");
+	}
+
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+public class Script_Gestion_Piece : MonoBehaviour
+{	
+	public int randomPorte;
+	
+	public List<GameObject> porteList = new List<GameObject>();
+
+    void Start()
+    {
+		// On parcours la liste et on desactive toutes les portes, differentes du perso !!
+		foreach(GameObject porte in porteList)
+		{
+			porte.SetActive(false);
+		}
+	}
+	
+	public bool choixPorte()
+	{
+		bool isActif = false;
+		// On random la porte qu'on active 
+		int random = Random.Range(0, 100);
+		if(random < 33)
+		{
+			isActif = true;
+			
+			int tailleList = porteList.Count;
+			randomPorte = Random.Range(0, tailleList);
+			if(porteList[randomPorte].GetComponent<Script_Gestion_Porte>() == null)
+			{
+				porteList[randomPorte].AddComponent<Script_Gestion_Porte>();
+			}
+			
+			Script_Gestion_Porte scriptPorte = porteList[randomPorte].GetComponent<Script_Gestion_Porte>();
+			
+			// Lancer le timer sur cette porte
+			scriptPorte.IaStart = true;
+			
+			// on active la porte
+			porteList[randomPorte].SetActive (true);
+		}
+		return isActif;
+	}
+}
