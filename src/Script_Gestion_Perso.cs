@@ -56,6 +56,7 @@ public class Script_Gestion_Perso : MonoBehaviour
 			}
 			else
 			{
+				scriptPorte = scriptPiece.porteList[scriptPiece.randomPorte].GetComponent<Script_Gestion_Porte>();
 				tmp++;
 				Debug.Log("Début"+tmp);
 			}

@@ -8,6 +8,9 @@ public class Script_Gestion_Piece : MonoBehaviour
 	
 	public List<GameObject> porteList = new List<GameObject>();
 
+	public string roomID;
+	public GameObject[] itemObjects = new GameObject[0];
+
     void Start()
     {
 		// On parcours la liste et on desactive toutes les portes, differentes du perso !!
@@ -15,6 +18,7 @@ public class Script_Gestion_Piece : MonoBehaviour
 		{
 			porte.SetActive(false);
 		}
+		Items.ApplyRoomItems(roomID, itemObjects);
 	}
 	
 	public bool choixPorte()

@@ -177,6 +177,37 @@ public class GameTests
 	}
 
 	[Fact]
+	public void KitchenObjectGetsKitchenItemAndEUsesItOnce()
+	{
+		Items.Reset();
+		Random.seed = 1;
+		Hud();
+		GameObject hero = new GameObject("Hero");
+		hero.AddComponent<Collider>();
+		Animator anim = hero.AddComponent<Animator>();
+		hero.AddComponent<Script_Hero>();
+		GameObject thing = new GameObject("Thing");
+		thing.AddComponent<Collider>();
+		Script_Gestion_Piece piece = Room(0);
+		piece.roomID = "kitchen";
+		piece.itemObjects = new[] { thing };
+		Engine.Step();
+		Assert.Equal("knife", thing.GetComponent<Script_Item>().item.id);
+		Score.scorePoints = 1000;
+		Get<Life>("ObjectLife").barDisplay = 0.5f;
+		thing.SendMessage("OnTriggerEnter", hero.collider);
+		Assert.Equal("(E) knife", Get<Text>("ItemText").text);
+		Press("E");
+		Press("E");
+		Assert.Equal(1300, Score.scorePoints);
+		Assert.Equal(0.35f, Get<Life>("ObjectLife").barDisplay, 3);
+		Assert.Same(shout, Get<AudioSource>("SFX").clip);
+		Assert.True(anim.GetBool("knife"));
+		Assert.False(thing.activeSelf);
+		Assert.Equal(string.Empty, Get<Text>("ItemText").text);
+	}
+
+	[Fact]
 	public void ZonesActOnlyForHeroAndKitchenCupboardsOneAtATime()
 	{
 		Bathroom_Script bathroom = Add<Bathroom_Script>("Background");
@@ -226,6 +257,36 @@ public class GameTests
 		Script_Hero next = Add<Script_Hero>("Hero");
 		Engine.Step();
 		Assert.Equal(new Vector3(3, 1, 0), next.transform.position);
+	}
+
+	static Script_Gestion_Piece Watched()
+	{
+		Items.GetRoomsItems();
+		Random.seed = 3;
+		Add<Text>("ItemText");
+		Script_Gestion_Piece piece = Room(2);
+		Add<Script_Gestion_Perso>("Hero").objectPiece = piece.gameObject;
+		Engine.Step();
+		Assert.True(piece.porteList[1].activeSelf);
+		return piece;
+	}
+
+	[Fact]
+	public void ParentCatchesHeroWithSecondDoorLitUnlessHeEscapes()
+	{
+		Watched();
+		Engine.Wait(4.5f);
+		Assert.Equal(string.Empty, Application.loadedLevelName);
+		Engine.Wait(1);
+		Assert.Equal("Screen_Good_End", Application.loadedLevelName);
+
+		Engine.Reset();
+		Door door = Exit(Watched());
+		Engine.Wait(2);
+		door.gameObject.SendMessage("OnTriggerEnter", Add<Collider>("Hero"));
+		Press("E");
+		Engine.Wait(5);
+		Assert.Equal("lounge", Application.loadedLevelName);
 	}
 
 	[Fact]
