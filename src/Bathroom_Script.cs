@@ -5,8 +5,8 @@ public class Bathroom_Script : MonoBehaviour
 	public GameObject bin;
 	public GameObject cupboard;
 
-	static bool binUsed = false;
-	static bool cupboardOpened;
+	bool binUsed = false;
+	bool cupboardOpened;
 
 	// Use this for initialization
 	void Start ()

@@ -10,9 +10,9 @@ public class Bedroom_Script : MonoBehaviour
 
 	public GameObject closedChest;
 
-	static bool teddyBearAttacked = false;
-	static bool cupboardOpened;
-	static bool chestOpened;
+	bool teddyBearAttacked = false;
+	bool cupboardOpened;
+	bool chestOpened;
 
 	public void AttackTeddyBear()
 	{

@@ -14,16 +14,16 @@ public class Kitchen_Script : MonoBehaviour
 	public GameObject Placard3;
 	public GameObject AllPlacard;
 
-	static bool trappeOpened = false;
+	bool trappeOpened = false;
 	
-	static bool tirroirOpened1;
-	static bool tirroirOpened2;
-	static bool tirroirOpened3;
-	static bool binIsEmpty;
+	bool tirroirOpened1;
+	bool tirroirOpened2;
+	bool tirroirOpened3;
+	bool binIsEmpty;
 
-	static bool placardOpened1;
-	static bool placardOpened2;
-	static bool placardOpened3;
+	bool placardOpened1;
+	bool placardOpened2;
+	bool placardOpened3;
 
 	// Use this for initialization
 	void Start ()

@@ -8,8 +8,8 @@ public class Living_Room_Script : MonoBehaviour
 	public GameObject sofa;
 	public GameObject smallDoor;
 
-	static bool sofaSearched = false;
-	static bool doorOpened;
+	bool sofaSearched = false;
+	bool doorOpened;
 
 	// Use this for initialization
 	void Start ()

@@ -12,7 +12,7 @@ public class Script_BGM : MonoBehaviour
 	{
 		audio.clip = BGM_theme;
 		audio.loop = true;
-		audio.volume = PlayerPrefs.GetFloat ("Volume_BGM");
+		audio.volume = PlayerPrefs.GetFloat ("Volume_BGM", 1f);
 		audio.Play ();
 	}
 	

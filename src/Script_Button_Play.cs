@@ -11,6 +11,7 @@ public class Script_Button_Play : MonoBehaviour
 
 	public void open_game()
 	{
+		Score.scorePoints = 0;
 		Application.LoadLevel ("Screen_Intro");
 	}
 

@@ -61,14 +61,16 @@ public class GameTests
 	}
 
 	[Fact]
-	public void MenuSubmitPlaysCancelQuits()
+	public void MenuSubmitPlaysFromZeroCancelQuits()
 	{
 		Add<Script_Button_Play>("Play");
 		Add<Script_Button_Quit>("Quit");
 		Press("Cancel");
 		Assert.True(Engine.quit);
+		Score.scorePoints = 450;
 		Press("Submit");
 		Assert.Equal("Screen_Intro", Application.loadedLevelName);
+		Assert.Equal(0, Score.scorePoints);
 	}
 
 	[Fact]
@@ -98,9 +100,10 @@ public class GameTests
 	public void MusicLoopsAtPreferredVolumeAndGoesOnInNextScene()
 	{
 		AudioClip theme = new AudioClip { name = "theme" };
-		PlayerPrefs.SetFloat("Volume_BGM", 0.4f);
 		AudioSource first = Music(theme);
 		Engine.Wait(2);
+		Assert.Equal(1f, first.volume);
+		PlayerPrefs.SetFloat("Volume_BGM", 0.4f);
 		Application.LoadLevel("lounge");
 		Engine.Step();
 		AudioSource next = Music(theme);
@@ -238,6 +241,15 @@ public class GameTests
 		Press("E");
 		Assert.True(kitchen.Placard2.activeSelf);
 		Assert.False(kitchen.Placard1.activeSelf);
+
+		Application.LoadLevel("bathroom");
+		Engine.Step();
+		bathroom = Add<Bathroom_Script>("Background");
+		bathroom.bin = new GameObject("UsedBin");
+		bathroom.bin.SetActive(false);
+		Add<Bin_Area_Script>("BinZone").gameObject.SendMessage("OnTriggerEnter", Add<Collider>("Hero"));
+		Press("E");
+		Assert.True(bathroom.bin.activeSelf);
 	}
 
 	[Fact]
