@@ -90,14 +90,14 @@ public class Items {
 	}
 	
 	public static void ApplyRoomItems(string roomID, GameObject[] objects) {
-		Room currentRoot = GetRoomsItems().Find(x => x.id == roomID);
+		Room currentRoom = GetRoomsItems().Find(x => x.id == roomID);
 		
 		for(int i=0;i<objects.Length;i++) {
 			if(objects[i].GetComponent<Script_Item>() == null)
 				objects[i].AddComponent<Script_Item>();
 
 			objects[i].collider.isTrigger = true;
-			objects[i].GetComponent<Script_Item>().item = currentRoot.items[i];
+			objects[i].GetComponent<Script_Item>().item = currentRoom.items[i];
 		}
 	}
 
