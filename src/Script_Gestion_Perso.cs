@@ -23,7 +23,6 @@ public class Script_Gestion_Perso : MonoBehaviour
     {
 		if(action)
 		{
-			recupTimer();
 			float tmpTimer = recupTimer();
 			if(tmpPiece == objectPiece)
 			{
@@ -65,9 +64,7 @@ public class Script_Gestion_Perso : MonoBehaviour
 	
 	private float recupTimer()
 	{
-        float TimeInSeconds = scriptPorte.TimeInSeconds;
-        
-        return TimeInSeconds;
+        return scriptPorte.TimeInSeconds;
 	}
 
 	

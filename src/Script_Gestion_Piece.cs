@@ -30,8 +30,7 @@ public class Script_Gestion_Piece : MonoBehaviour
 		{
 			isActif = true;
 			
-			int tailleList = porteList.Count;
-			randomPorte = Random.Range(0, tailleList);
+			randomPorte = Random.Range(0, porteList.Count);
 			if(porteList[randomPorte].GetComponent<Script_Gestion_Porte>() == null)
 			{
 				porteList[randomPorte].AddComponent<Script_Gestion_Porte>();
