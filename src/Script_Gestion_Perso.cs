@@ -11,7 +11,7 @@ public class Script_Gestion_Perso : MonoBehaviour
 	private Script_Gestion_Piece scriptPiece;
 	private Script_Gestion_Porte scriptPorte;
 	
-	private int tmp;
+	private int nbDebuts;
 	
     void Start()
     {
@@ -56,8 +56,8 @@ public class Script_Gestion_Perso : MonoBehaviour
 			else
 			{
 				scriptPorte = scriptPiece.porteList[scriptPiece.randomPorte].GetComponent<Script_Gestion_Porte>();
-				tmp++;
-				Debug.Log("Début"+tmp);
+				nbDebuts++;
+				Debug.Log("Début"+nbDebuts);
 			}
 		}
 	}
@@ -82,7 +82,7 @@ public class Script_Gestion_Perso : MonoBehaviour
 		scriptPorte.StopTimer();
 		scriptPorte.TimeInSeconds = 5f;
 		scriptPiece.porteList[scriptPiece.randomPorte].SetActive(false);
-		Debug.Log("Fin"+tmp);
+		Debug.Log("Fin"+nbDebuts);
 		action = false;
 	}
 }
