@@ -4,13 +4,6 @@ using UnityEngine.UI;
 
 public class Timer : MonoBehaviour
 {
-	public enum TimerType
-	{
-		CountDown
-	}
-
-	public TimerType timerType;
-
 	// Kept in GlobalTimer.time, so that the next room goes on from it
 	public float TimeInSeconds
 	{
